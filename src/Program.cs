@@ -143,6 +143,7 @@ namespace ApplicationQuarato
                                       "\n[6]Commande n°" + tableauCommande[6, 0] + "   |" + tableauCommande[6, 2] + "|    :" +
                                       "\n[7]Commande n°" + tableauCommande[7, 0] + "   |" + tableauCommande[7, 2] + "|    :" +
                                       "\n[8]Commande n°" + tableauCommande[8, 0] + "   |" + tableauCommande[8, 2] + "|    :" +
+                                      "\n[9]Commande n°" + tableauCommande[9, 0] + "   |" + tableauCommande[9, 2] + "|    :" +
                                       "\nVotre réponse: ");
                         // int.Parse throws FormatException on empty or non-numeric input. Nothing
                         // here catches it, so the program ends.
