@@ -36,9 +36,15 @@ namespace ApplicationQuarato
                     "\n[5]Modifier l'état des commandes:" +
                     "\n[6]Quitter" +
                     "\nVotre réponse: ");
-                    // A non-numeric answer throws here rather than repeating the prompt. Only
-                    // integers outside 1 to 6 loop back.
-                    menuPrincipal = int.Parse(Console.ReadLine());
+                    // A non-numeric answer counts as 0, so it loops back like integers outside 1 to 6.
+                    try
+                    {
+                        menuPrincipal = int.Parse(Console.ReadLine());
+                    }
+                    catch (FormatException)
+                    {
+                        menuPrincipal = 0;
+                    }
 
                 } while (menuPrincipal != 1 && menuPrincipal != 2 && menuPrincipal != 3 && menuPrincipal != 4 && menuPrincipal != 5 && menuPrincipal != 6);
 
@@ -133,23 +139,31 @@ namespace ApplicationQuarato
 
                     if (reponseModification == "O")
                     {
-                        Console.Write("Quelle est le numéro de la commande dont vous souhaitez-modifier l'état?" +
-                                      "\n[0]Commande n°" + tableauCommande[0, 0] + "   |" + tableauCommande[0, 2] + "|    :" +
-                                      "\n[1]Commande n°" + tableauCommande[1, 0] + "   |" + tableauCommande[1, 2] + "|    :" +
-                                      "\n[2]Commande n°" + tableauCommande[2, 0] + "   |" + tableauCommande[2, 2] + "|    :" +
-                                      "\n[3]Commande n°" + tableauCommande[3, 0] + "   |" + tableauCommande[3, 2] + "|    :" +
-                                      "\n[4]Commande n°" + tableauCommande[4, 0] + "   |" + tableauCommande[4, 2] + "|    :" +
-                                      "\n[5]Commande n°" + tableauCommande[5, 0] + "   |" + tableauCommande[5, 2] + "|    :" +
-                                      "\n[6]Commande n°" + tableauCommande[6, 0] + "   |" + tableauCommande[6, 2] + "|    :" +
-                                      "\n[7]Commande n°" + tableauCommande[7, 0] + "   |" + tableauCommande[7, 2] + "|    :" +
-                                      "\n[8]Commande n°" + tableauCommande[8, 0] + "   |" + tableauCommande[8, 2] + "|    :" +
-                                      "\n[9]Commande n°" + tableauCommande[9, 0] + "   |" + tableauCommande[9, 2] + "|    :" +
-                                      "\nVotre réponse: ");
-                        // int.Parse throws FormatException on empty or non-numeric input. Nothing
-                        // here catches it, so the program ends.
-                        numeroCommande = int.Parse(Console.ReadLine());
-                        // numeroCommande is used directly as a row index. Any value outside 0 to 9
-                        // throws IndexOutOfRangeException.
+                        do
+                        {
+                            Console.Write("Quelle est le numéro de la commande dont vous souhaitez-modifier l'état?" +
+                                          "\n[0]Commande n°" + tableauCommande[0, 0] + "   |" + tableauCommande[0, 2] + "|    :" +
+                                          "\n[1]Commande n°" + tableauCommande[1, 0] + "   |" + tableauCommande[1, 2] + "|    :" +
+                                          "\n[2]Commande n°" + tableauCommande[2, 0] + "   |" + tableauCommande[2, 2] + "|    :" +
+                                          "\n[3]Commande n°" + tableauCommande[3, 0] + "   |" + tableauCommande[3, 2] + "|    :" +
+                                          "\n[4]Commande n°" + tableauCommande[4, 0] + "   |" + tableauCommande[4, 2] + "|    :" +
+                                          "\n[5]Commande n°" + tableauCommande[5, 0] + "   |" + tableauCommande[5, 2] + "|    :" +
+                                          "\n[6]Commande n°" + tableauCommande[6, 0] + "   |" + tableauCommande[6, 2] + "|    :" +
+                                          "\n[7]Commande n°" + tableauCommande[7, 0] + "   |" + tableauCommande[7, 2] + "|    :" +
+                                          "\n[8]Commande n°" + tableauCommande[8, 0] + "   |" + tableauCommande[8, 2] + "|    :" +
+                                          "\n[9]Commande n°" + tableauCommande[9, 0] + "   |" + tableauCommande[9, 2] + "|    :" +
+                                          "\nVotre réponse: ");
+                            // A non-numeric answer counts as -1, so it asks again like a number outside 0 to 9.
+                            try
+                            {
+                                numeroCommande = int.Parse(Console.ReadLine());
+                            }
+                            catch (FormatException)
+                            {
+                                numeroCommande = -1;
+                            }
+
+                        } while (numeroCommande < 0 || numeroCommande > 9);
                         string etat = tableauCommande[numeroCommande, 2];
                         Console.WriteLine("la commande " + tableauCommande[numeroCommande, 0] + " est dans l'état : " + etat);
                         do
@@ -161,7 +175,14 @@ namespace ApplicationQuarato
                                           "\nVotre réponse: ");
                             // menuPrincipal is reused here for the state choice, which overwrites
                             // the main menu value for the rest of this turn.
-                            menuPrincipal = int.Parse(Console.ReadLine());
+                            try
+                            {
+                                menuPrincipal = int.Parse(Console.ReadLine());
+                            }
+                            catch (FormatException)
+                            {
+                                menuPrincipal = 0;
+                            }
 
                         } while (menuPrincipal != 1 && menuPrincipal != 2 && menuPrincipal != 3);
 

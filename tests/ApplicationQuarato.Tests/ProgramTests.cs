@@ -73,10 +73,11 @@ namespace ApplicationQuarato.Tests
         [Fact]
         public void LesMenusRedemandentUneReponseHorsChoix()
         {
-            var sortie = Lancer("0", "7", "5", "o", "O", "6", "4", "3", "2", "6");
+            var sortie = Lancer("0", "7", "a", "", "5", "o", "O", "x", "12", "6", "z", "4", "3", "2", "6");
 
-            Assert.Equal(5, Compter(sortie, "Que voulez-vous faire?"));
-            Assert.Equal(2, Compter(sortie, "Choisissez le nouvel état"));
+            Assert.Equal(7, Compter(sortie, "Que voulez-vous faire?"));
+            Assert.Equal(3, Compter(sortie, "Quelle est le numéro de la commande"));
+            Assert.Equal(3, Compter(sortie, "Choisissez le nouvel état"));
             Assert.Equal(1, Compter(sortie, "Voulez-vous modifier l'état d'une commande?"));
             Assert.Empty(CommandesParTour(sortie)[1]);
         }
